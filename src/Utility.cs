@@ -19,11 +19,12 @@ namespace BrisaRix.Utility
             }
             for (int i = 1; i < lines.GetLength(0); i++)
             {
+                if (string.IsNullOrWhiteSpace(lines[i])) continue;
                 string[] values = lines[i].Split(';');
                 DataRow dr = dt.NewRow();
                 for (int k = 0; k < total_of_Columns; k++)
                 {
-                    dr[k] = values[k].Trim();
+                    dr[k] = k < values.Length ? values[k].Trim() : string.Empty;
                 }
                 dt.Rows.Add(dr);
             }
@@ -42,11 +43,12 @@ namespace BrisaRix.Utility
             }
             for (int i = 1; i < lines.GetLength(0); i++)
             {
+                if (string.IsNullOrWhiteSpace(lines[i])) continue;
                 string[] values = lines[i].Split(';');
                 DataRow dr = dt.NewRow();
                 for (int k = 0; k < total_of_Columns; k++)
                 {
-                    dr[k] = values[k].Trim();
+                    dr[k] = k < values.Length ? values[k].Trim() : string.Empty;
                 }
                 dt.Rows.Add(dr);
             }
