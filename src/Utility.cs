@@ -15,7 +15,7 @@ namespace BrisaRix.Utility
             DataTable dt = new DataTable();
             for (int i = 0; i < total_of_Columns; i++)
             {
-                dt.Columns.Add(columns[i].Trim().ToString(), typeof(string));
+                dt.Columns.Add(columns[i].Trim(), typeof(string));
             }
             for (int i = 1; i < lines.GetLength(0); i++)
             {
@@ -39,7 +39,7 @@ namespace BrisaRix.Utility
             DataTable dt = new DataTable();
             for (int i = 0; i < total_of_Columns; i++)
             {
-                dt.Columns.Add(columns[i].Trim().ToString(), typeof(string));
+                dt.Columns.Add(columns[i].Trim(), typeof(string));
             }
             for (int i = 1; i < lines.GetLength(0); i++)
             {
